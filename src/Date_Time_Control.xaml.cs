@@ -157,11 +157,13 @@ namespace Change_FolderDate
             // Resetting the options clears the date picker through the counters' events, so it has
             // to run before the new date is set, not after.
             Reset_All_Options();
+            // The clock is read once, so date and time come from the same instant.
+            System.DateTime now = System.DateTime.Now;
             // ToShortDateString writes in the current culture and Set_Date reads back with the
             // same culture, so the round trip matches.
-            Set_Date(System.DateTime.Now.ToShortDateString());
+            Set_Date(now.ToShortDateString());
             // "0#" pads to two digits, e.g. hour 7 becomes "07", while minute 45 stays "45".
-            Set_Time(System.DateTime.Now.Hour.ToString("0#"), System.DateTime.Now.Minute.ToString("0#"), System.DateTime.Now.Second.ToString("0#"));
+            Set_Time(now.Hour.ToString("0#"), now.Minute.ToString("0#"), now.Second.ToString("0#"));
         }
         /// <summary>   Sets the time.   </summary>
         ///

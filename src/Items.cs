@@ -71,17 +71,31 @@ namespace Change_FolderDate
         public void Set_Item_Image(System.Drawing.Icon _icon)
         {
             // A null icon falls back to the packaged folder image. Otherwise the icon goes through
-            // a GDI bitmap handle, and Int32Rect.Empty takes the whole bitmap.
+            // a GDI bitmap handle, and Int32Rect.Empty takes the whole bitmap. The BitmapSource
+            // holds its own copy, so the handle and the temporary bitmap are freed afterwards.
             if (_icon != null)
-                Item_Image = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                _icon.ToBitmap().GetHbitmap(),
-                IntPtr.Zero,
-                Int32Rect.Empty,
-                System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                using (System.Drawing.Bitmap bitmap = _icon.ToBitmap())
+                {
+                    IntPtr hBitmap = bitmap.GetHbitmap();
+                    try
+                    {
+                        Item_Image = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                        hBitmap,
+                        IntPtr.Zero,
+                        Int32Rect.Empty,
+                        System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                    }
+                    finally { DeleteObject(hBitmap); }
+                }
             else
                 Item_Image = new BitmapImage(
                     new Uri("pack://application:,,,/Images/folder_icon.png"));
         }
+        /// <summary>   Frees a GDI object such as the handle from GetHbitmap.
+        /// <para/> Gibt ein GDI-Objekt wie das Handle aus GetHbitmap frei.
+        /// </summary>
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         /// <summary>   Gets new datetime.    
         /// <para/> Diese Methode holt das neue Datum und die neue Zeit basierend auf den übergebenen Jahren, Monaten und Tagen.
         /// </summary>
