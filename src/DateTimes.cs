@@ -24,7 +24,7 @@ namespace Change_FolderDate
         /// <para/>
         /// Grün, wenn das Datum vom ursprünglichen Wert abweicht, sonst Schwarz.
         /// </summary>
-        public Brush changed_color { get; set; }
+        public Brush Date_Color { get; set; }
 
         /// <summary>Ruft den ursprünglichen Datumsstring ab (mit <see langword="private"/> set).</summary>
         /// <value>Der ursprüngliche Datum-String.</value>
@@ -53,15 +53,15 @@ namespace Change_FolderDate
                 if (Original_Date == null) { Original_Date = _date; }
                 // This is plain string equality, so "1.2.2020" and "01.02.2020" count as changed
                 // and turn green although they name the same day.
-                if (_date != Original_Date) { changed_color = Brushes.Green; }
-                else { changed_color = Brushes.Black;}
+                if (_date != Original_Date) { Date_Color = Brushes.Green; }
+                else { Date_Color = Brushes.Black;}
             }
         }
 
         /// <summary>Gibt den Farbpinsel (Brushes) für die Zeit zurück oder legt diesen fest.
         /// <para/>
         /// Grün, wenn die Zeit vom ursprünglichen Wert abweicht, sonst Schwarz.</summary>
-        public Brush Changed_color { get; set; }
+        public Brush Time_Color { get; set; }
 
         /// <summary>Ruft den ursprünglichen Zeitstring ab.</summary>
         /// <value>Der ursprüngliche Zeit-String.</value>
@@ -83,12 +83,11 @@ namespace Change_FolderDate
             }
             set
             {
-                // The same first-value rule as Date applies. Note that the time brush is
-                // Changed_color, which differs from the date brush changed_color only in case.
+                // The same first-value rule as Date applies.
                 _time = value;
                 if (Original_Time == null) { Original_Time = _time; }
-                if (_time != Original_Time) { Changed_color = Brushes.Green; }
-                else { Changed_color = Brushes.Black; }
+                if (_time != Original_Time) { Time_Color = Brushes.Green; }
+                else { Time_Color = Brushes.Black; }
             }
         }
         /// <summary>   Resets the date.    
