@@ -162,8 +162,8 @@ namespace Change_FolderDate
             // ToShortDateString writes in the current culture and Set_Date reads back with the
             // same culture, so the round trip matches.
             Set_Date(now.ToShortDateString());
-            // "0#" pads to two digits, e.g. hour 7 becomes "07", while minute 45 stays "45".
-            Set_Time(now.Hour.ToString("0#"), now.Minute.ToString("0#"), now.Second.ToString("0#"));
+            // "00" pads to two digits, e.g. hour 7 becomes "07", while minute 45 stays "45".
+            Set_Time(now.Hour.ToString("00"), now.Minute.ToString("00"), now.Second.ToString("00"));
         }
         /// <summary>   Sets the time.   </summary>
         ///
